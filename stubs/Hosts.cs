@@ -108,14 +108,14 @@ namespace BepInEx
 
     public class BepInPlugin : Attribute
     {
-        public BepInPlugin(string GUID, string Name, string Version)
+        public BepInPlugin(string guid, string name, string version)
         {
         }
     }
 
     public class BepInDependency : Attribute
     {
-        public BepInDependency(string DependencyGUID, string MinimumVersion)
+        public BepInDependency(string guid, string minimumVersion)
         {
         }
     }
