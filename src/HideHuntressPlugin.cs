@@ -48,9 +48,13 @@ namespace HideHuntressTracker
                 {
                     huntressTracker = gameObject.GetComponent<HuntressTracker>();
                 }
-                // The check runs only on inventory changes, so the indicator state is not updated
-                // until the inventory first changes.
                 inventory.onInventoryChanged += Inventory_onInventoryChanged;
+                Inventory_onInventoryChanged();
+            }
+
+            private void OnDestroy()
+            {
+                inventory.onInventoryChanged -= Inventory_onInventoryChanged;
             }
 
             private void Inventory_onInventoryChanged()
