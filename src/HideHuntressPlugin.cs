@@ -59,7 +59,6 @@ namespace HideHuntressTracker
 
             private void Inventory_onInventoryChanged()
             {
-                Inventory inventory = this.inventory;
                 int lunarPrimary = inventory.GetItemCount(RoR2.RoR2Content.Items.LunarPrimaryReplacement);
                 int lunarSecondary = inventory.GetItemCount(RoR2.RoR2Content.Items.LunarSecondaryReplacement);
                 // Without a tracker on this body there is nothing to toggle, so the counts are
